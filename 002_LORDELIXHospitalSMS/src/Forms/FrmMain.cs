@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.Ribbon;
-using Janus.Windows.GridEX;
 using Janus.Windows.UI.Dock;
-using Janus.Windows.UI.CommandBars;
 using Role;
 using LORDELIX.HospitalLib.Classes;
 
@@ -73,6 +71,7 @@ namespace LORDELIX.HospitalSMS.Forms
             {
                 Ctrl.Waiting.waiting("Đang lấy dữ liệu....", this);
                 DisplayInfPanel();
+                SetPQHeThong();
                 // This publishes the account and working date to the static ShowForm fields that
                 // later commands read, so it must run after a successful login.
                 setShowForm();
@@ -82,8 +81,8 @@ namespace LORDELIX.HospitalSMS.Forms
             else
             {
                 LibraryApp.Postgres.ExecuteSQL("UPDATE current.system SET giatri = '3.1' WHERE tents = 'version'");
-                Dispose(true);
-                Close();
+                // Closed once Load has returned: a form closed inside its own Load cannot be shown.
+                BeginInvoke(new MethodInvoker(Close));
             }
         }
         private void DangXuat()
@@ -175,6 +174,9 @@ namespace LORDELIX.HospitalSMS.Forms
                     break;
                 case "ribCmdDangXuat":
                     DangXuat();
+                    break;
+                case "ribCmdGioiThieu":
+                    ShowAbout();
                     break;
                 case "ribCmdSMSUser":
                     Classes.ShowForm.ShowQLSMSUser(this);
