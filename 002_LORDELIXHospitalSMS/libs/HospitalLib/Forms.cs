@@ -45,10 +45,14 @@ namespace LORDELIX.HospitalLib.Classes
         }
     }
 
-    /// <summary>An editable catalogue over one table; Lưu writes the grid back, or keeps it as typed when the database refuses.</summary>
+    /// <summary>
+    /// An editable catalogue over one table: Thêm adds a row, Delete removes the selected ones, and
+    /// Lưu writes the grid back, or keeps it as typed when the database refuses.
+    /// </summary>
     public class FrmDanhMuc : Form
     {
-        readonly DataGridView grdDanhMuc = new DataGridView { Dock = DockStyle.Fill };
+        // Mono's grid loses what is typed into its new-row line, so rows are added by a button.
+        readonly DataGridView grdDanhMuc = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
         readonly string strSQL, strTaiKhoan;
 
         public FrmDanhMuc(string strText, string strBang, string strTaiKhoan)
@@ -56,15 +60,33 @@ namespace LORDELIX.HospitalLib.Classes
             Text = strText;
             strSQL = "SELECT * FROM current." + strBang + " ORDER BY 1";
             this.strTaiKhoan = strTaiKhoan;
-            var btnLuu = new Button { Text = "Lưu", Dock = DockStyle.Bottom };
-            btnLuu.Click += Luu;
+            var pnlNut = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
+            foreach (var (strNut, click) in new (string, EventHandler)[] { ("Thêm", Them), ("Lưu", Luu) })
+            {
+                var btn = new Button { Text = strNut };
+                btn.Click += click;
+                pnlNut.Controls.Add(btn);
+            }
             Controls.Add(grdDanhMuc);
-            Controls.Add(btnLuu);
+            Controls.Add(pnlNut);
             StypeMain.SetStyleV4(this);
             TaiLai();
         }
 
-        void TaiLai() => grdDanhMuc.DataSource = Postgres.GetTable(strSQL);
+        void TaiLai()
+        {
+            DataTable dt = Postgres.GetTable(strSQL);
+            // A serial id is the database's to fill.
+            if (dt.Columns.Contains("id")) dt.Columns["id"].ReadOnly = true;
+            grdDanhMuc.DataSource = dt;
+        }
+
+        void Them(object sender, EventArgs e)
+        {
+            ((DataTable)grdDanhMuc.DataSource).Rows.Add();
+            grdDanhMuc.CurrentCell = grdDanhMuc.Rows[grdDanhMuc.Rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => !c.ReadOnly);
+            grdDanhMuc.BeginEdit(true);
+        }
 
         void Luu(object sender, EventArgs e)
         {
