@@ -12,8 +12,8 @@ using Janus.Windows.Ribbon;
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// A script played against a form run on an STA thread: a WinForms timer takes one step each tick
-/// once the step is ready, so modal dialogs are answered as a user answers them.
+/// A script played against a form run on an STA thread: each tick takes the next step once it is
+/// ready, so modal dialogs are answered as a user answers them.
 /// </summary>
 public class Kich
 {
