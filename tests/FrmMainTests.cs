@@ -63,6 +63,7 @@ public class FrmMainTests
                 Assert.Equal("Tài khoản đăng nhập: nhanvien - Họ tên: Nguyễn Văn An", Panel(1));
                 Assert.False(Cmd("ribCmdPhanQuyen").Enabled || Cmd("ribCmdDatabase").Enabled);
                 Assert.True(Cmd("ribCmdDangXuat").Enabled && Cmd("ribCmdKetThuc").Enabled);
+                Assert.False(Ribbon.Minimized);
             }));
     }
 

@@ -100,6 +100,8 @@ namespace LORDELIX.HospitalSMS.Forms
                     }
                     childForm.Close();
                 }
+                // Mono raises MdiChildActivate while a closing child is still the active one.
+                FrmMain_MdiChildActivate(this, EventArgs.Empty);
                 // Logging in again reuses the full login path, so failing or cancelling it closes
                 // the main window.
                 DangNhap();
