@@ -143,8 +143,10 @@ namespace LORDELIX.HospitalSMS.Forms
                 {
                     objPQTheoMenu = new FrmPhanQuyenND(this.ribMain, "ribTabTroGiup;", LibraryApp.FrmCauHinhMay.HopitalModule.HOSPITAL_SMS + "", Classes.ShowForm.sTaiKhoan, System.Environment.MachineName);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MsgBoxAdv.Error("Lỗi khởi tạo phân quyền.", ex);
+                    return;
                 }
             }
             objPQTheoMenu.MdiParent = this;
