@@ -52,8 +52,8 @@ namespace LORDELIX.AutoVersion
                                 // revision. Convert.ToInt16 caps it at 32767.
                                 strRevision = (Convert.ToInt16(strAssemblyVersion.Replace("\"", "").Replace("]", "").Replace(")", "")
                                     .Split('.')[3]) + 1).ToString();
-                                strRelease = (strAssemblyVersion.Replace("\"", "").Replace("]", "").Replace(")", "")
-                                    .Split('.')[0]).ToString();
+                                strRelease = strAssemblyVersion.Replace("\"", "").Replace("]", "").Replace(")", "")
+                                    .Split('.')[0];
                                 strYear = System.DateTime.Now.ToString("yy");
                                 strMonthDay = System.DateTime.Now.ToString("MMdd");
 
