@@ -48,8 +48,9 @@ namespace LORDELIX.AutoVersion
                             {
 
                                 // Text after the first '(' (for example "1.24.0315.7")]) loses its
-                                // quotes and closing marks, and part 3 plus one becomes the
-                                // revision. Convert.ToInt16 caps it at 32767.
+                                // quotes and closing marks, and the fourth part plus one becomes the
+                                // revision. Convert.ToInt16 throws above 32767, so a larger one is
+                                // unparsable.
                                 strRevision = (Convert.ToInt16(strAssemblyVersion.Replace("\"", "").Replace("]", "").Replace(")", "")
                                     .Split('.')[3]) + 1).ToString();
                                 strRelease = strAssemblyVersion.Replace("\"", "").Replace("]", "").Replace(")", "")
