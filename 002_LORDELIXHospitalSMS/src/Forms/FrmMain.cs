@@ -161,9 +161,8 @@ namespace LORDELIX.HospitalSMS.Forms
 
         private void ribCmdClick(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
         {
-            // The handler is shared by ribbon command types with no common base used here, so Key
-            // is read by reflection. Appending "" turns a null Key into an empty string, which
-            // matches no case, so the click does nothing.
+            // Key is read from the sender by reflection. Appending "" turns a null Key into an
+            // empty string, which matches no case, so the click does nothing.
             string Key = sender.GetType().GetProperty("Key").GetValue(sender, null) + "";
             switch (Key)
             {
